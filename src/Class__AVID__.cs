@@ -40,7 +40,11 @@ namespace 我的记事本
             {
                 // DS时码显示 already ends with CRLF, so the subtitle text goes on the next line.
                 text = text + Class_时码转换.DS时码显示(公用时基, 参数.字幕长度, 参数.起始时间);
-                text += each文字 + "\r\n\r\n";
+                text += each文字 + "\r\n";
+                // Rows past the end of the secondary lines keep the main text alone.
+                if (参数.副分行内容 != null && 公用时基 < 参数.副分行内容.Length)
+                    text += 参数.副分行内容[公用时基] + "\r\n";
+                text += "\r\n";
                 公用时基++;
             }
             text += "<end subtitles>\r\n";

@@ -51,8 +51,8 @@ namespace 我的记事本
         private string Do返回SRT格式(JG_生成字幕参数 参数)        //用结构作为输入，输出为字符串
         {
             #region 从机械字幕生成分行字幕的子程序
-            // 数量 must not exceed the length of 分行内容, or of 副分行内容 when that is set. Otherwise
-            // indexing throws.
+            // 数量 is the length of 分行内容. 副分行内容 may be shorter: rows past its end keep the main
+            // text alone.
             int Num总次数 = 参数.数量;
             string text = "";
             for (int Num当前次数 = 0; Num当前次数 < Num总次数; Num当前次数++)
@@ -63,7 +63,7 @@ namespace 我的记事本
                 text = text + 参数.分行内容[Num当前次数] + "\r\n";
                 // Null or empty secondary lines are skipped, so a block never contains a blank
                 // text line before its separator.
-                if (参数.副分行内容 != null)
+                if (参数.副分行内容 != null && Num当前次数 < 参数.副分行内容.Length)
                     if (!string.IsNullOrEmpty(参数.副分行内容[Num当前次数]))
                         text = text + 参数.副分行内容[Num当前次数] + "\r\n";
                 text += "\r\n";
@@ -82,7 +82,7 @@ namespace 我的记事本
                 text = text + 带时码的字幕.时码行[i] + "\r\n";
                 text = text + 带时码的字幕.字幕行[i] + "\r\n";
 
-                if (带时码的字幕.副字幕行 != null)
+                if (带时码的字幕.副字幕行 != null && i < 带时码的字幕.副字幕行.Length)
                     if (!string.IsNullOrEmpty(带时码的字幕.副字幕行[i]))
                     {
                         text = text + 带时码的字幕.副字幕行[i] + "\r\n";

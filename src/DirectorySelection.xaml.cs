@@ -22,7 +22,8 @@ namespace 我的记事本
             }
             get
             {
-                // Before a file is set, both fields are null, so this yields just a backslash.
+                // Empty before a file is set.
+                if (m_当前模板 == null) return string.Empty;
                 return m_当前模板目录地址+"\\"+m_当前模板;
             }
         }

@@ -47,7 +47,7 @@ namespace 我的记事本
         /// the new text length. For example, template width 200 for length 4 gives 50 per unit, so
         /// a replacement of length 6 gets width 300.
         /// </summary>
-        private JG_字幕结构 HS_字幕更新文本(string 替换文字)
+        internal JG_字幕结构 HS_字幕更新文本(string 替换文字)
         {
             JG_字幕结构 jg = this.字幕模板;
             float 缩放倍数 = this.字幕模板.Width_TitleRectF_2 / Class_常用子程序.Do返回文本长度(this.字幕模板.m_sText_CCtsTitleObject);

@@ -315,7 +315,7 @@ namespace 我的记事本
 
         private void 保存ToolStripMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            Do询问保存();
+            if (Do更新()) Do保存文件(M_字幕时码.字幕);
         }
 
         /// <summary>
@@ -347,7 +347,8 @@ namespace 我的记事本
 
         /// <summary>
         /// When no timecodes exist yet, they are built from the configured length and start time,
-        /// and the secondary lines are included only while that box is visible. Otherwise the
+        /// counted at 25 frames a second as the DS generator counts them, and the secondary lines
+        /// are included only while that box is visible. Otherwise the
         /// existing timecodes are used as they are.
         /// </summary>
         private void MenuItem_保存Avid_Click(object sender, RoutedEventArgs e)
@@ -360,8 +361,8 @@ namespace 我的记事本
                 {
                     JG_生成字幕参数 生成参数 = new JG_生成字幕参数();
                     生成参数.分行内容 = M_字幕时码.字幕行;
-                    生成参数.字幕长度 = M_窗体参数.分行配置.字幕长度;
-                    生成参数.起始时间 = M_窗体参数.分行配置.起始时间;
+                    生成参数.字幕长度 = M_窗体参数.分行配置.字幕长度 * 25;
+                    生成参数.起始时间 = M_窗体参数.分行配置.起始时间 * 25;
 
                     if (TextBox文本编辑区2.Visibility == Visibility.Visible)
                         生成参数.副分行内容 = M_字幕时码.副字幕行;
@@ -379,7 +380,8 @@ namespace 我的记事本
         }
 
         /// <summary>
-        /// Same selection of timecode source as the Avid export, producing SRT text instead.
+        /// Same selection of timecode source as the Avid export, producing SRT text instead. The
+        /// configured values are multiplied by 999, the SRT unit, as 生成字幕 does.
         /// </summary>
         private void MenuItem_保存SRT_Click(object sender, RoutedEventArgs e)
         {
@@ -391,8 +393,8 @@ namespace 我的记事本
                 {
                     JG_生成字幕参数 生成参数 = new JG_生成字幕参数();
                     生成参数.分行内容 = M_字幕时码.字幕行;
-                    生成参数.字幕长度 = M_窗体参数.分行配置.字幕长度;
-                    生成参数.起始时间 = M_窗体参数.分行配置.起始时间;
+                    生成参数.字幕长度 = M_窗体参数.分行配置.字幕长度 * 999;
+                    生成参数.起始时间 = M_窗体参数.分行配置.起始时间 * 999;
 
                     if (TextBox文本编辑区2.Visibility == Visibility.Visible)
                         生成参数.副分行内容 = M_字幕时码.副字幕行;
@@ -451,7 +453,7 @@ namespace 我的记事本
 
         /// <summary>
         /// Replaces the main text, the secondary text and the timecodes together, so the three stay
-        /// line-aligned.
+        /// line-aligned. A file that fails to import leaves them as they are.
         /// </summary>
         private void MenuItem_导入STR格式_Click(object sender, RoutedEventArgs e)
         {
@@ -460,9 +462,10 @@ namespace 我的记事本
                 string 打开文件名 = Cls_文件操作.返回打开的文件名("SRT FILE(*.srt)|*.srt", null);
                 if (!string.IsNullOrEmpty(打开文件名))
                 {
+                    导入SRT字幕生成 导入 = new 导入SRT字幕生成(Cls_文件操作.读取(打开文件名));
+                    if (导入.字幕时码 == null) return;
                     Cy打开文件 = new Class_文件名(打开文件名);
                     this.Title = 打开文件名;
-                    导入SRT字幕生成 导入 = new 导入SRT字幕生成(Cls_文件操作.读取(Cy打开文件.文件));
                     M_字幕时码.字幕 = 导入.字幕时码.字幕;
                     M_字幕时码.副字幕 = 导入.字幕时码.副字幕;
                     M_字幕时码.时码 = 导入.字幕时码.时码;

@@ -100,12 +100,12 @@ namespace 我的记事本
                         return null;
                     }
                     行++;
-                    // Each block takes the text line after the timing, plus one more line if it is
-                    // non-empty. Any further lines fall through and are skipped by the outer loop
-                    // unless they parse as integers.
+                    // Each block takes the text line after the timing, plus one more line if there
+                    // is one and it is non-empty. Any further lines fall through and are skipped by
+                    // the outer loop unless they parse as integers.
                     往字幕行.文字 = 字幕行[行];
                     行++;
-                    if (string.IsNullOrEmpty(字幕行[行]) == false)
+                    if (行 < 总行数 && string.IsNullOrEmpty(字幕行[行]) == false)
                     {
                         往字幕行.文字 += "\r\n" + 字幕行[行];
                     }
