@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace 我的记事本.Tests
@@ -23,13 +24,33 @@ namespace 我的记事本.Tests
             Class菜单参数 读回 = new Class菜单参数();
             string 变化 = "";
             读回.PropertyChanged += (s, e) => 变化 += e.PropertyName + ",";
-            读回.全体属性 = Class配置.do读取配置();
+            读回.全体属性 = 下次启动时读取();
 
             Assert.Equal(参数.全体属性, 读回.全体属性);
             Assert.Equal(22, 读回.每行字数);
             Assert.True(读回.英文格式);
             Assert.Equal("和", 读回.顿号替换文字);
             Assert.Contains("每行字数,", 变化);
+        }
+
+        // The next start reads the file anew: a new AppDomain with the same config file.
+        private static string[] 下次启动时读取()
+        {
+            AppDomain 下次启动 = AppDomain.CreateDomain("下次启动", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                下次启动.DoCallBack(读取配置);
+                return (string[])下次启动.GetData("配置");
+            }
+            finally
+            {
+                AppDomain.Unload(下次启动);
+            }
+        }
+
+        private static void 读取配置()
+        {
+            AppDomain.CurrentDomain.SetData("配置", Class配置.do读取配置());
         }
 
         [Fact]
