@@ -41,8 +41,9 @@ namespace 我的记事本
                 // DS时码显示 already ends with CRLF, so the subtitle text goes on the next line.
                 text = text + Class_时码转换.DS时码显示(公用时基, 参数.字幕长度, 参数.起始时间);
                 text += each文字 + "\r\n";
-                // Rows past the end of the secondary lines keep the main text alone.
-                if (参数.副分行内容 != null && 公用时基 < 参数.副分行内容.Length)
+                // Rows past the end of the secondary lines, or with an empty one, keep the main text
+                // alone.
+                if (参数.副分行内容 != null && 公用时基 < 参数.副分行内容.Length && 参数.副分行内容[公用时基] != "")
                     text += 参数.副分行内容[公用时基] + "\r\n";
                 text += "\r\n";
                 公用时基++;
@@ -76,10 +77,10 @@ namespace 我的记事本
             {
                 JG_带时间字幕结构 tmp字幕结构 = new JG_带时间字幕结构() { 序列号 = i + 1, 文字 = 带时码的字幕.字幕行[i] };
                 // Secondary lines are optional and may be fewer than the main lines. A line with
-                // no partner keeps only its main text.
+                // no partner, or an empty one, keeps only its main text.
                 if (带时码的字幕.副字幕行 != null)
                 {
-                    if (i < 带时码的字幕.副字幕行.Length)
+                    if (i < 带时码的字幕.副字幕行.Length && 带时码的字幕.副字幕行[i] != "")
                         tmp字幕结构.文字 += "\r\n" + 带时码的字幕.副字幕行[i];
                 }
                 // Splitting "00:00:01,000 --> 00:00:02,500" on space, '-' and '>' leaves empty

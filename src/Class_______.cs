@@ -69,7 +69,7 @@ namespace 我的记事本
         {
             get
             {
-                return Do转换成行(副字幕);
+                return Do转换成行(副字幕, true);
             }
             set
             {
@@ -85,18 +85,19 @@ namespace 我的记事本
         /// <summary>
         /// Splits on '\r' and '\n' separately, so "\r\n" leaves an empty piece that the blank check
         /// drops. Example: "a\r\n b \r\n" gives ["a", "b"]. Null or empty input returns null, not
-        /// an empty array.
+        /// an empty array. With 保留空行, as for 副字幕行, blank lines before the last line stay as
+        /// empty rows, so that row i stays beside row i of 字幕行: "\r\n b \r\n" gives ["", "b"].
         /// </summary>
-        private string[] Do转换成行(string 值)
+        private string[] Do转换成行(string 值, bool 保留空行 = false)
         {
             if (!string.IsNullOrEmpty(值))
             {
-                string[] arry行 = 值.Split('\r', '\n');
+                string[] arry行 = 保留空行 ? 值.TrimEnd().Replace("\r\n", "\n").Split('\n') : 值.Split('\r', '\n');
                 List<string> lst新 = new List<string>();
                 foreach(string 行 in arry行)
                 {
                     string str去空格 = 行.Trim();
-                    if (!string.IsNullOrEmpty(str去空格))
+                    if (保留空行 || !string.IsNullOrEmpty(str去空格))
                     {
                         lst新.Add(str去空格);
                     }

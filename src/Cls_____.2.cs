@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 namespace 我的记事本
@@ -253,18 +254,19 @@ namespace 我的记事本
                 // element gives null, which also counts as true. The same rule applies to every
                 // flag below.
                 tem_字幕结构.m_bTransformRatioMode_CCtsTitleObject = (((tem_node2.SelectSingleNode("m_bTransformRatioMode")?.InnerText != "0") ? 1 : 0)== 1);
-                // Convert.ToInt32 accepts numeric text only, so this element must hold a number.
-                tem_字幕结构.m_bRightAngled_CCtsTitleObject = Convert.ToInt32(tem_node2.SelectSingleNode("m_bRightAngled")?.InnerText);
+                // The template may hold TRUE or FALSE here, read as 1 or 0; other text must be a number.
+                string tem_直角 = tem_node2.SelectSingleNode("m_bRightAngled")?.InnerText;
+                tem_字幕结构.m_bRightAngled_CCtsTitleObject = bool.TryParse(tem_直角, out bool tem_是直角) ? (tem_是直角 ? 1 : 0) : Convert.ToInt32(tem_直角);
                 // bMatrix is read as a 64-bit value, so it can hold numbers beyond the int range.
                 tem_字幕结构.bMatrix_CCtsTitleObject = Convert.ToInt64(tem_node2.SelectSingleNode("bMatrix")?.InnerText);
-                // Convert.ToSingle parses with the current culture. On a system that uses ',' as
-                // the decimal separator, "1.5" may read wrongly or throw.
-                tem_字幕结构.elements0_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements0")?.InnerText);
-                tem_字幕结构.elements1_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements1")?.InnerText);
-                tem_字幕结构.elements2_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements2")?.InnerText);
-                tem_字幕结构.elements3_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements3")?.InnerText);
-                tem_字幕结构.elements4_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements4")?.InnerText);
-                tem_字幕结构.elements5_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements5")?.InnerText);
+                // Decimals are read with the invariant culture, as the title files write them
+                // ("1.5"), whatever the system's decimal separator.
+                tem_字幕结构.elements0_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements0")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.elements1_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements1")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.elements2_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements2")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.elements3_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements3")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.elements4_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements4")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.elements5_CCtsTitleObject = Convert.ToSingle(tem_node2.SelectSingleNode("elements5")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
                 #region 该段【TitleFont】字体参数
@@ -292,7 +294,7 @@ namespace 我的记事本
                 tem_字幕结构.color4_TitleFillColor = Convert.ToInt32(tem_node4.SelectSingleNode("color4")?.InnerText);
                 tem_字幕结构.color5_TitleFillColor = Convert.ToInt32(tem_node4.SelectSingleNode("color5")?.InnerText);
                 tem_字幕结构.color6_TitleFillColor = Convert.ToInt32(tem_node4.SelectSingleNode("color6")?.InnerText);
-                tem_字幕结构.fDirection_TitleFillColor = Convert.ToSingle(tem_node4.SelectSingleNode("fDirection")?.InnerText);
+                tem_字幕结构.fDirection_TitleFillColor = Convert.ToSingle(tem_node4.SelectSingleNode("fDirection")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
                 #region 该段【TitleEdge】边缘色参数
@@ -307,16 +309,16 @@ namespace 我的记事本
                 tem_字幕结构.color4_TitleEdge = Convert.ToInt32(tem_node5.SelectSingleNode("color4")?.InnerText);
                 tem_字幕结构.color5_TitleEdge = Convert.ToInt32(tem_node5.SelectSingleNode("color5")?.InnerText);
                 tem_字幕结构.color6_TitleEdge = Convert.ToInt32(tem_node5.SelectSingleNode("color6")?.InnerText);
-                tem_字幕结构.fWidth_TitleEdge = Convert.ToSingle(tem_node5.SelectSingleNode("fWidth")?.InnerText);
-                tem_字幕结构.fWidthSoft_TitleEdge = Convert.ToSingle(tem_node5.SelectSingleNode("fWidthSoft")?.InnerText);
-                tem_字幕结构.fDirection_TitleEdge = Convert.ToSingle(tem_node5.SelectSingleNode("fDirection")?.InnerText);
+                tem_字幕结构.fWidth_TitleEdge = Convert.ToSingle(tem_node5.SelectSingleNode("fWidth")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.fWidthSoft_TitleEdge = Convert.ToSingle(tem_node5.SelectSingleNode("fWidthSoft")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.fDirection_TitleEdge = Convert.ToSingle(tem_node5.SelectSingleNode("fDirection")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
                 #region 该段【TitleShadow】阴影参数
                 XmlNode tem_node6 = tem_xml.SelectSingleNode(@"/TitleDocument/m_TitleObList/CCtsTextObject/CCtsTitleObject/TitleShadow");
                 tem_字幕结构.bEnable_TitleShadow = ((tem_node6.SelectSingleNode("bEnable")?.InnerText != "0") ? 1 : 0) == 1;
-                tem_字幕结构.fWidthHard_TitleShadow = Convert.ToSingle(tem_node6.SelectSingleNode("fWidthHard")?.InnerText);
-                tem_字幕结构.fWidthSoft_TitleShadow = Convert.ToSingle(tem_node6.SelectSingleNode("fWidthSoft")?.InnerText);
+                tem_字幕结构.fWidthHard_TitleShadow = Convert.ToSingle(tem_node6.SelectSingleNode("fWidthHard")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.fWidthSoft_TitleShadow = Convert.ToSingle(tem_node6.SelectSingleNode("fWidthSoft")?.InnerText, CultureInfo.InvariantCulture);
                 tem_字幕结构.iColorNum_TitleShadow = Convert.ToInt32(tem_node6.SelectSingleNode("iColorNum")?.InnerText);
                 tem_字幕结构.color0_TitleShadow = Convert.ToInt32(tem_node6.SelectSingleNode("color0")?.InnerText);
                 tem_字幕结构.color1_TitleShadow = Convert.ToInt32(tem_node6.SelectSingleNode("color1")?.InnerText);
@@ -327,7 +329,7 @@ namespace 我的记事本
                 tem_字幕结构.color6_TitleShadow = Convert.ToInt32(tem_node6.SelectSingleNode("color6")?.InnerText);
                 tem_字幕结构.iOffsetX_TitleShadow = Convert.ToInt32(tem_node6.SelectSingleNode("iOffsetX")?.InnerText);
                 tem_字幕结构.iOffsetY_TitleShadow = Convert.ToInt32(tem_node6.SelectSingleNode("iOffsetY")?.InnerText);
-                tem_字幕结构.fDirection_TitleShadow = Convert.ToSingle(tem_node6.SelectSingleNode("fDirection")?.InnerText);
+                tem_字幕结构.fDirection_TitleShadow = Convert.ToSingle(tem_node6.SelectSingleNode("fDirection")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
                 #region 该段【TitleBlur】模糊参数
@@ -351,27 +353,27 @@ namespace 我的记事本
 
                 #region 该段【TitleRectF】矩形区域
                 XmlNode tem_node9_1 = tem_xml.SelectSingleNode(@"/TitleDocument/m_TitleObList/CCtsTextObject/CCtsTitleObject/TitleRectF");
-                tem_字幕结构.X_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("X")?.InnerText);
-                tem_字幕结构.Y_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Y")?.InnerText);
-                tem_字幕结构.Width_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Width")?.InnerText);
-                tem_字幕结构.Height_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Height")?.InnerText);
+                tem_字幕结构.X_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("X")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Y_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Y")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Width_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Width")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Height_TitleRectF_1 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Height")?.InnerText, CultureInfo.InvariantCulture);
 
                 // The second rectangle is taken to be the very next sibling node. If a comment or
                 // some other element sits between them, that node is read instead. If nothing
                 // follows, the sibling is null and the read stops with an exception.
                 tem_node9_1 = tem_node9_1.NextSibling;
-                tem_字幕结构.X_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("X")?.InnerText);
-                tem_字幕结构.Y_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Y")?.InnerText);
-                tem_字幕结构.Width_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Width")?.InnerText);
-                tem_字幕结构.Height_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Height")?.InnerText);
+                tem_字幕结构.X_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("X")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Y_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Y")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Width_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Width")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Height_TitleRectF_2 = Convert.ToSingle(tem_node9_1.SelectSingleNode("Height")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
                 #region 该段【TitlePointF】两点区域
                 XmlNode tem_node10 = tem_xml.SelectSingleNode(@"/TitleDocument/m_TitleObList/CCtsTextObject/CCtsTitleObject/TitlePointF");
-                tem_字幕结构.X1_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("X1")?.InnerText);
-                tem_字幕结构.Y1_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("Y1")?.InnerText);
-                tem_字幕结构.X2_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("X2")?.InnerText);
-                tem_字幕结构.Y2_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("Y2")?.InnerText);
+                tem_字幕结构.X1_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("X1")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Y1_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("Y1")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.X2_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("X2")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Y2_TitlePointF = Convert.ToSingle(tem_node10.SelectSingleNode("Y2")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
                 #region 该段【TitleMultiPointF】多点区域
@@ -381,10 +383,10 @@ namespace 我的记事本
                 tem_字幕结构.m_nPointCount_TitleMultiPointF = Convert.ToInt32(tem_node11.SelectSingleNode("m_nPointCount")?.InnerText);
 
                 XmlNode tem_node12 = tem_node11.SelectSingleNode(@"X0");
-                tem_字幕结构.X0_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("X0")?.InnerText);
-                tem_字幕结构.Y0_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("Y0")?.InnerText);
-                tem_字幕结构.X1_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("X1")?.InnerText);
-                tem_字幕结构.Y1_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("Y1")?.InnerText);
+                tem_字幕结构.X0_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("X0")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Y0_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("Y0")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.X1_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("X1")?.InnerText, CultureInfo.InvariantCulture);
+                tem_字幕结构.Y1_TitleMultiPointF = Convert.ToSingle(tem_node11.SelectSingleNode("Y1")?.InnerText, CultureInfo.InvariantCulture);
                 #endregion
 
             }

@@ -40,7 +40,7 @@ namespace 我的记事本
         /// <returns></returns>
         public static string 返回打开的文件名(string 后缀名, string 初始目录 = null)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            using OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = 后缀名;
             if (初始目录 != null) openFileDialog1.InitialDirectory = 初始目录;
@@ -57,7 +57,7 @@ namespace 我的记事本
         /// </summary>
         public static string 返回保存的文件名()
         {
-            SaveFileDialog sfd = new SaveFileDialog()
+            using SaveFileDialog sfd = new SaveFileDialog()
             {
                 FilterIndex = 1,
                 Filter = @"TXT FILE(*.txt);SRT FILE(*.srt)|*.txt;*.srt"
@@ -74,7 +74,7 @@ namespace 我的记事本
         /// </summary>
         public static System.IO.FileInfo[] 返回选择目录下的全部文件()
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            using FolderBrowserDialog fbd = new FolderBrowserDialog();
             fbd.ShowNewFolderButton = false;
             DialogResult dr = fbd.ShowDialog();
             if (dr == DialogResult.OK && !string.IsNullOrEmpty(fbd.SelectedPath))
@@ -106,7 +106,7 @@ namespace 我的记事本
             this.文件全名 = tmp文件名切割[tmp文件名切割.Length - 1];
             this.文件名 = this.文件全名.Substring(0, this.文件全名.Length - 4);
             this.后缀名 = this.文件全名.Substring(this.文件全名.Length - 4);
-            this.路径 = 带路径的文件.Replace(this.文件全名, "");
+            this.路径 = 带路径的文件.Substring(0, 带路径的文件.Length - this.文件全名.Length);
         }
         /// <summary>
         /// 表示不带路径的文件带后缀，如doc.doc

@@ -73,37 +73,20 @@ namespace 我的记事本
         }
 
         /// <summary>
-        /// Moving keyboard focus between the text boxes and back to the window makes each box lose
-        /// focus, so its TextBox.Text binding (which updates its source on LostFocus) pushes the
-        /// edited text into M_字幕时码. Callers must run this before reading 字幕, 副字幕 or 时码. Each loop
-        /// repeats until Focus or Activate reports success.
+        /// Moving focus between the text boxes and back to the window makes each box lose focus, so
+        /// its TextBox.Text binding (which updates its source on LostFocus) pushes the edited text
+        /// into M_字幕时码. Callers must run this before reading 字幕, 副字幕 or 时码. Each call is made
+        /// once: Focus returns false while the window is not active, yet it still moves the logical
+        /// focus that the bindings follow, so waiting for true would never end.
         /// </summary>
         private bool Do更新()
         {
-            bool hr;
+            TextBox时间码编辑区.Focus();
+            TextBox文本编辑区.Focus();
+            TextBox时间码编辑区.Focus();
+            this.Activate();
 
-            do
-            {
-                 hr= TextBox时间码编辑区.Focus() ;
-            } while (!hr) ;
-
-            do
-            {
-                 hr= TextBox文本编辑区.Focus() ;
-            } while (!hr) ;
-
-            do
-            {
-                 hr= TextBox时间码编辑区.Focus();
-            }
-            while (!hr) ;
-            do
-            {
-                 hr = this.Activate();       
-            }
-            while (!hr);
- 
-            return hr ;
+            return true;
         }
 
         void M_目录选择窗体_E目录地址返回(object sender, EventArgs e)
@@ -339,7 +322,9 @@ namespace 我的记事本
             {
                 if (MessageBox.Show("文本已经改动，保存吗？", "保存选择", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
-                    return false;
+                    // Go on only once the text is saved; a cancelled save dialog keeps it.
+                    Do保存文件(M_字幕时码.字幕);
+                    return !richboxTextHasChanged;
                 }
             }
             return true;
@@ -631,8 +616,8 @@ namespace 我的记事本
         }
 
         /// <summary>
-        /// Before restyling, the template is reloaded from the file chosen in the directory window,
-        /// so the style applied is that file's. Otherwise the current in-memory template is used.
+        /// Restyles with the current template: the one chosen in the directory window, as it was
+        /// loaded when chosen, with any edits made in the preview since.
         /// </summary>
         private void Do字幕更换模板(string 目录地址)
         {
@@ -640,7 +625,6 @@ namespace 我的记事本
             FileInfo[] 文件组 = OpenFoder.GetFiles();
             if (文件组 != null)
             {
-                Do更新字幕模板(); 
                 Class样式修改 修改样式 = new Class样式修改();
                 修改样式.字幕模板 = M_字幕模板;
 

@@ -15,6 +15,7 @@ namespace 我的记事本
     {
         JG_字幕结构 BL_预览;
         Cls字幕 Cy字幕结构;
+        int 原视频格式;
         public event de_返回字幕属性 返回预览事件;
 
         /// <summary>
@@ -46,7 +47,7 @@ namespace 我的记事本
 
         private void HS显示字体库()
         {
-            System.Drawing.Text.InstalledFontCollection 字体库 = new InstalledFontCollection();//实例化对象
+            using System.Drawing.Text.InstalledFontCollection 字体库 = new InstalledFontCollection();//实例化对象
             foreach (System.Drawing.FontFamily 字体名 in 字体库.Families)
                 listbox字体库.Items.Add( 字体名.Name );
         }
@@ -170,6 +171,7 @@ namespace 我的记事本
                     Cy字幕结构.字幕结构.宽高比 = 0;
                     break;
             }
+            原视频格式 = Cy字幕结构.字幕结构.视频格式;
 
             HS_字幕显示窗口大小(BL_预览.FrameSizeX, BL_预览.FrameSizeY);
             // Position is truncated to int before scaling.
@@ -193,7 +195,7 @@ namespace 我的记事本
         {
             int 宽度 = (X + X) / 5;
             int 高度 = (Y + Y) / 5;
-            panel_预览屏幕.RenderSize = new System.Windows.Size(宽度, 高度);
+            panel_预览屏幕.Width = 宽度; panel_预览屏幕.Height = 高度;
             宽度 = 宽度 + 250; 高度 = 高度 + 200;
             // 窗口最小宽高限制    
             if (宽度 < 960) 宽度 = 960;
@@ -283,8 +285,11 @@ namespace 我的记事本
             BL_预览.iShadowBlur_TitleBlur = Cy字幕结构.字幕结构.模糊阴影;
             BL_预览.TitleType = Cy字幕结构.字幕结构.字幕类型;
             // The cast relies on E_分辨率 values matching the order of the 视频格式 items. The frame size
-            // is taken from the format combo, not from the unbound 帧尺寸 combo.
-            HS_视频分辨率赋值( ( E_分辨率 ) comboBox_视频格式.SelectedIndex ); 
+            // is taken from the format combo, not from the unbound 帧尺寸 combo, and only when the
+            // format was changed here: a size that shares an item with another (3840 and 4096 both
+            // show as 4K) stays as the template has it.
+            if (Cy字幕结构.字幕结构.视频格式 != 原视频格式)
+                HS_视频分辨率赋值( ( E_分辨率 ) comboBox_视频格式.SelectedIndex ); 
         }//窗体到参数
     }// partial class TemplatePreview
 }// namespace

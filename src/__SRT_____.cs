@@ -38,8 +38,9 @@ namespace 我的记事本
         }
 
         /// <summary>
-        /// Returns null after a message box on a malformed timing line. Any line that parses as an
-        /// integer starts a block, including a subtitle text line made only of digits.
+        /// Returns null after a message box on a malformed timing line, or on a block number that
+        /// does not follow the one before. Any line that parses as an integer starts a block,
+        /// including a subtitle text line made only of digits.
         /// </summary>
         private List<JG_带时间字幕结构> SRT字幕导入(List<string> 字幕行)
         {
@@ -74,6 +75,7 @@ namespace 我的记事本
                             当前行 = 数;
                         }
                     }
+                    else 当前行 = 数;
                     行++;
                     string 时间 = 字幕行[行];
                     int 位置箭头号 = 时间.IndexOf("-->");
@@ -86,11 +88,11 @@ namespace 我的记事本
                         往字幕行.启始时间 = Class_时码转换.DoSrt文本转数值(字串);
                         字串 = 时间.Substring(位置箭头号 + 4);
                         往字幕行.结束时间 = Class_时码转换.DoSrt文本转数值(字串);
-                        // Entries shorter than 35 are lengthened by 15 once. For example, 100 to
-                        // 120 becomes 100 to 135.
+                        // Entries shorter than 35 are lengthened to 35. For example, 100 to 120
+                        // becomes 100 to 135.
                         if (往字幕行.结束时间 - 往字幕行.启始时间 < 35)//EDIUS的字幕至少要35帧
                         {
-                            往字幕行.结束时间 += 15;
+                            往字幕行.结束时间 = 往字幕行.启始时间 + 35;
                         }
                     }
                     else

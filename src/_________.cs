@@ -74,8 +74,8 @@ namespace 我的记事本
                 if (this.字幕时码.副字幕行 != null)
                 {
                     // A secondary line is joined under the main one with CRLF only when that row
-                    // exists. Rows past the end of 副字幕行 keep the main text alone.
-                    if (this.字幕时码.副字幕行.Length > 取行号) 取总字幕文本 = 取总字幕文本 + "\r\n" + this.字幕时码.副字幕行[取行号];
+                    // exists and is not empty. Rows past the end of 副字幕行 keep the main text alone.
+                    if (this.字幕时码.副字幕行.Length > 取行号 && this.字幕时码.副字幕行[取行号] != "") 取总字幕文本 = 取总字幕文本 + "\r\n" + this.字幕时码.副字幕行[取行号];
                 }
                 JG_带时间字幕结构 jg = new JG_带时间字幕结构
                 {
@@ -108,13 +108,13 @@ namespace 我的记事本
             {
                List<string> 转换行 = Class_常用子程序.Do文本转换行(c.文字);
 
-               // 副字幕 gets a line only for entries that have a second line, so its rows match 字幕
-               // rows one-to-one only when every entry has one.
+               // 副字幕 gets a line for every entry, empty where it has no second line, so its rows
+               // match 字幕 rows one-to-one.
                if (转换行.Count > 1)
                {
                    副字幕文本.Append(转换行[1]);
-                   副字幕文本.Append("\r\n");
                }
+               副字幕文本.Append("\r\n");
                // Do文本转换行 must return at least one line, or indexing [0] throws.
                字幕文本.Append(转换行[0]);
                字幕文本.Append("\r\n");

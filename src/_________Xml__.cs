@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 using System.Windows;
@@ -79,7 +80,7 @@ namespace 我的记事本
                 myXmlElement1.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("CreateTime");
-                myXmlElement2.InnerText = DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss");
+                myXmlElement2.InnerText = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 myXmlElement1.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("FrameSizeX");
@@ -181,27 +182,27 @@ namespace 我的记事本
                 // The six elementsN values are written in order with six fixed decimals. For
                 // example, 1 becomes "1.000000".
                 myXmlElement2 = myXmlDocument.CreateElement("elements0");
-                myXmlElement2.InnerText = 输入的字幕.elements0_CCtsTitleObject.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.elements0_CCtsTitleObject.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement10.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("elements1");
-                myXmlElement2.InnerText = 输入的字幕.elements1_CCtsTitleObject.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.elements1_CCtsTitleObject.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement10.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("elements2");
-                myXmlElement2.InnerText = 输入的字幕.elements2_CCtsTitleObject.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.elements2_CCtsTitleObject.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement10.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("elements3");
-                myXmlElement2.InnerText = 输入的字幕.elements3_CCtsTitleObject.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.elements3_CCtsTitleObject.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement10.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("elements4");
-                myXmlElement2.InnerText = 输入的字幕.elements4_CCtsTitleObject.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.elements4_CCtsTitleObject.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement10.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("elements5");
-                myXmlElement2.InnerText = 输入的字幕.elements5_CCtsTitleObject.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.elements5_CCtsTitleObject.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement10.AppendChild(myXmlElement2);
 
                 // The TitleFont, TitleFillColor, TitleEdge, TitleShadow, TitleBlur and TitleEmboss
@@ -292,7 +293,7 @@ namespace 我的记事本
                 myXmlElement4.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("fDirection");
-                myXmlElement2.InnerText = 输入的字幕.fDirection_TitleFillColor.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fDirection_TitleFillColor.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement4.AppendChild(myXmlElement2);
 
                 myXmlElement5 = myXmlDocument.CreateElement("TitleEdge");
@@ -344,15 +345,15 @@ namespace 我的记事本
                 // The edge has two widths, fWidth and fWidthSoft, while the shadow below uses
                 // fWidthHard and fWidthSoft.
                 myXmlElement2 = myXmlDocument.CreateElement("fWidth");
-                myXmlElement2.InnerText = 输入的字幕.fWidth_TitleEdge.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fWidth_TitleEdge.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement5.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("fWidthSoft");
-                myXmlElement2.InnerText = 输入的字幕.fWidthSoft_TitleEdge.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fWidthSoft_TitleEdge.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement5.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("fDirection");
-                myXmlElement2.InnerText = 输入的字幕.fDirection_TitleEdge.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fDirection_TitleEdge.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement5.AppendChild(myXmlElement2);
 
                 myXmlElement6 = myXmlDocument.CreateElement("TitleShadow");
@@ -364,11 +365,11 @@ namespace 我的记事本
                 myXmlElement6.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("fWidthHard");
-                myXmlElement2.InnerText = 输入的字幕.fWidthHard_TitleShadow.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fWidthHard_TitleShadow.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement6.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("fWidthSoft");
-                myXmlElement2.InnerText = 输入的字幕.fWidthSoft_TitleShadow.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fWidthSoft_TitleShadow.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement6.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("iColorNum");
@@ -412,7 +413,7 @@ namespace 我的记事本
                 myXmlElement6.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("fDirection");
-                myXmlElement2.InnerText = 输入的字幕.fDirection_TitleShadow.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.fDirection_TitleShadow.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement6.AppendChild(myXmlElement2);
 
                 myXmlElement7 = myXmlDocument.CreateElement("TitleBlur");
@@ -471,19 +472,19 @@ namespace 我的记事本
                 myXmlElement10.AppendChild(myXmlElement12);
 
                 myXmlElement2 = myXmlDocument.CreateElement("X");
-                myXmlElement2.InnerText = 输入的字幕.X_TitleRectF_1.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.X_TitleRectF_1.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Y");
-                myXmlElement2.InnerText = 输入的字幕.Y_TitleRectF_1.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Y_TitleRectF_1.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Width");
-                myXmlElement2.InnerText = 输入的字幕.Width_TitleRectF_1.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Width_TitleRectF_1.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Height");
-                myXmlElement2.InnerText = 输入的字幕.Height_TitleRectF_1.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Height_TitleRectF_1.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 // The variable is reused for the second rectangle. The first one is already
@@ -492,19 +493,19 @@ namespace 我的记事本
                 myXmlElement10.AppendChild(myXmlElement12);
 
                 myXmlElement2 = myXmlDocument.CreateElement("X");
-                myXmlElement2.InnerText = 输入的字幕.X_TitleRectF_2.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.X_TitleRectF_2.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Y");
-                myXmlElement2.InnerText = 输入的字幕.Y_TitleRectF_2.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Y_TitleRectF_2.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Width");
-                myXmlElement2.InnerText = 输入的字幕.Width_TitleRectF_2.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Width_TitleRectF_2.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Height");
-                myXmlElement2.InnerText = 输入的字幕.Height_TitleRectF_2.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Height_TitleRectF_2.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement12.AppendChild(myXmlElement2);
 
                 // TitlePointF holds two points, written as X1, Y1 and then X2, Y2.
@@ -512,19 +513,19 @@ namespace 我的记事本
                 myXmlElement10.AppendChild(myXmlElement13);
 
                 myXmlElement2 = myXmlDocument.CreateElement("X1");
-                myXmlElement2.InnerText = 输入的字幕.X1_TitlePointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.X1_TitlePointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement13.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Y1");
-                myXmlElement2.InnerText = 输入的字幕.Y1_TitlePointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Y1_TitlePointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement13.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("X2");
-                myXmlElement2.InnerText = 输入的字幕.X2_TitlePointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.X2_TitlePointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement13.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Y2");
-                myXmlElement2.InnerText = 输入的字幕.Y2_TitlePointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Y2_TitlePointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement13.AppendChild(myXmlElement2);
 
                 myXmlElement14 = myXmlDocument.CreateElement("TitleMultiPointF");
@@ -537,19 +538,19 @@ namespace 我的记事本
                 myXmlElement14.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("X0");
-                myXmlElement2.InnerText = 输入的字幕.X0_TitleMultiPointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.X0_TitleMultiPointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement14.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Y0");
-                myXmlElement2.InnerText = 输入的字幕.Y0_TitleMultiPointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Y0_TitleMultiPointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement14.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("X1");
-                myXmlElement2.InnerText = 输入的字幕.X1_TitleMultiPointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.X1_TitleMultiPointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement14.AppendChild(myXmlElement2);
 
                 myXmlElement2 = myXmlDocument.CreateElement("Y1");
-                myXmlElement2.InnerText = 输入的字幕.Y1_TitleMultiPointF.ToString("0.000000");
+                myXmlElement2.InnerText = 输入的字幕.Y1_TitleMultiPointF.ToString("0.000000", CultureInfo.InvariantCulture);
                 myXmlElement14.AppendChild(myXmlElement2);
 
                 return myXmlDocument;

@@ -7,13 +7,13 @@ namespace 我的记事本.Tests
     // menu builds it.
     public class ExportTests
     {
-        // Two rows as 导入SRT hands them to the form: the second has no secondary line.
+        // Two rows as 导入SRT hands them to the form: the first has no secondary line.
         private static Class窗体的字幕时码 导入的字幕()
         {
             List<JG_带时间字幕结构> 行 = new List<JG_带时间字幕结构>
             {
-                new JG_带时间字幕结构 { 序列号 = 1, 启始时间 = 999, 结束时间 = 2498, 文字 = "甲\r\nA" },
-                new JG_带时间字幕结构 { 序列号 = 2, 启始时间 = 2498, 结束时间 = 3996, 文字 = "乙" }
+                new JG_带时间字幕结构 { 序列号 = 1, 启始时间 = 999, 结束时间 = 2498, 文字 = "甲" },
+                new JG_带时间字幕结构 { 序列号 = 2, 启始时间 = 2498, 结束时间 = 3996, 文字 = "乙\r\nB" }
             };
             return new Class窗体参数转变量集合(行).字幕时码;
         }
@@ -36,8 +36,8 @@ namespace 我的记事本.Tests
             Assert.Equal("00:00:01,000 --> 00:00:02,500\r\n00:00:02,500 --> 00:00:04,000\r\n", 字幕.时码);
 
             Assert.Equal(
-                "1\r\n00:00:01,000 --> 00:00:02,500\r\n甲\r\nA\r\n\r\n" +
-                "2\r\n00:00:02,500 --> 00:00:04,000\r\n乙\r\n\r\n",
+                "1\r\n00:00:01,000 --> 00:00:02,500\r\n甲\r\n\r\n" +
+                "2\r\n00:00:02,500 --> 00:00:04,000\r\n乙\r\nB\r\n\r\n",
                 new Class返回SRT格式(字幕).带字幕格式的文本);
         }
 
@@ -47,13 +47,13 @@ namespace 我的记事本.Tests
             Class窗体的字幕时码 字幕 = new Class窗体的字幕时码
             {
                 字幕 = "甲\r\n乙\r\n",
-                副字幕 = "A\r\nB\r\n",
+                副字幕 = "A\r\n",
                 时码 = Class_时码转换.Srt时码集生成(2, 3 * 999, 0)
             };
 
             Assert.Equal(
                 "1\r\n00:00:00,000 --> 00:00:03,000\r\n甲\r\nA\r\n\r\n" +
-                "2\r\n00:00:03,000 --> 00:00:06,000\r\n乙\r\nB\r\n\r\n",
+                "2\r\n00:00:03,000 --> 00:00:06,000\r\n乙\r\n\r\n",
                 new Class返回SRT格式(字幕).带字幕格式的文本);
         }
 
@@ -72,8 +72,8 @@ namespace 我的记事本.Tests
         {
             Assert.EndsWith(
                 "<begin subtitles>\r\n" +
-                "00:00:01:00 00:00:02:12\r\n甲\r\nA\r\n\r\n" +
-                "00:00:02:12 00:00:04:00\r\n乙\r\n\r\n" +
+                "00:00:01:00 00:00:02:12\r\n甲\r\n\r\n" +
+                "00:00:02:12 00:00:04:00\r\n乙\r\nB\r\n\r\n" +
                 "<end subtitles>\r\n",
                 new Class返回AVID格式(导入的字幕()).带字幕格式的文本);
         }
@@ -88,6 +88,8 @@ namespace 我的记事本.Tests
                 "<end subtitles>\r\n",
                 new Class返回AVID格式(菜单参数(25, new[] { "A" })).带字幕格式的文本);
             Assert.DoesNotContain("\r\nA\r\n", new Class返回AVID格式(菜单参数(25, null)).带字幕格式的文本);
+            Assert.Contains("00:00:00:00 00:00:03:00\r\n甲\r\n\r\n00:00:03:00 00:00:06:00\r\n乙\r\nB\r\n",
+                new Class返回AVID格式(菜单参数(25, new[] { "", "B" })).带字幕格式的文本);
         }
     }
 }

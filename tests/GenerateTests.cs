@@ -15,7 +15,7 @@ namespace 我的记事本.Tests
             Class窗体的字幕时码 字幕 = new Class窗体的字幕时码
             {
                 字幕 = "甲\r\n乙\r\n丙\r\n",
-                副字幕 = "A\r\n",
+                副字幕 = "\r\nB\r\n",
                 时码 = Class_时码转换.Srt时码集生成(3, 3 * 999, 0)
             };
 
@@ -25,7 +25,7 @@ namespace 我的记事本.Tests
             Assert.Equal(new[] { 1, 2, 3 }, 行.ConvertAll(r => r.序列号));
             Assert.Equal(new[] { 0, 2997, 5994 }, 行.ConvertAll(r => r.启始时间));
             Assert.Equal(new[] { 2997, 5994, 8991 }, 行.ConvertAll(r => r.结束时间));
-            Assert.Equal(new[] { "甲\r\nA", "乙", "丙" }, 行.ConvertAll(r => r.文字));
+            Assert.Equal(new[] { "甲", "乙\r\nB", "丙" }, 行.ConvertAll(r => r.文字));
             Assert.Equal(@"D:\20260801\片名-00001.etl", 行[0].文件名);
             Assert.Equal(@"D:\20260801\片名-00003.etl", 行[2].文件名);
         }
