@@ -43,7 +43,7 @@ namespace 我的记事本
                 text += each文字 + "\r\n";
                 // Rows past the end of the secondary lines, or with an empty one, keep the main text
                 // alone.
-                if (参数.副分行内容 != null && 公用时基 < 参数.副分行内容.Length && 参数.副分行内容[公用时基] != "")
+                if (参数.副分行内容 != null && 公用时基 < 参数.副分行内容.Length && !string.IsNullOrEmpty(参数.副分行内容[公用时基]))
                     text += 参数.副分行内容[公用时基] + "\r\n";
                 text += "\r\n";
                 公用时基++;
@@ -80,7 +80,7 @@ namespace 我的记事本
                 // no partner, or an empty one, keeps only its main text.
                 if (带时码的字幕.副字幕行 != null)
                 {
-                    if (i < 带时码的字幕.副字幕行.Length && 带时码的字幕.副字幕行[i] != "")
+                    if (i < 带时码的字幕.副字幕行.Length && !string.IsNullOrEmpty(带时码的字幕.副字幕行[i]))
                         tmp字幕结构.文字 += "\r\n" + 带时码的字幕.副字幕行[i];
                 }
                 // Splitting "00:00:01,000 --> 00:00:02,500" on space, '-' and '>' leaves empty

@@ -75,7 +75,7 @@ namespace 我的记事本
                 {
                     // A secondary line is joined under the main one with CRLF only when that row
                     // exists and is not empty. Rows past the end of 副字幕行 keep the main text alone.
-                    if (this.字幕时码.副字幕行.Length > 取行号 && this.字幕时码.副字幕行[取行号] != "") 取总字幕文本 = 取总字幕文本 + "\r\n" + this.字幕时码.副字幕行[取行号];
+                    if (this.字幕时码.副字幕行.Length > 取行号 && !string.IsNullOrEmpty(this.字幕时码.副字幕行[取行号])) 取总字幕文本 = 取总字幕文本 + "\r\n" + this.字幕时码.副字幕行[取行号];
                 }
                 JG_带时间字幕结构 jg = new JG_带时间字幕结构
                 {
