@@ -1,6 +1,10 @@
 using System;
 using Xunit;
 
+// Saving the settings writes the test host's config file, which Mono refuses while another test
+// class reads it at the same time; so the classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace 我的记事本.Tests
 {
     // Settings kept between runs: Window_Closing saves them, the next do初始化 loads them.
